@@ -52,7 +52,6 @@ namespace Obsalin
             Controls.Add(Tab1);
             ClientSize = new Size(450, 380);
             Load += FrmLeelamAfSetting_Load;
-
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
