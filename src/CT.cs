@@ -18,6 +18,8 @@ namespace Obsalin
 
         public string Interval { get; set; }
 
+        public string GetList { get; set; }
+
         public string GetDetail { get; set; }
 
         public string NextPage { get; set; }
@@ -39,6 +41,7 @@ namespace Obsalin
             Password = "Password";
             IsSaveOnlyHasPhone = "Save only leads with a phone";
             Interval = "Interval";
+            GetList = "Get list";
             GetDetail = "Get detail";
             NextPage = "Next page";
             Seconds = "seconds";

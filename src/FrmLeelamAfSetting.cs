@@ -122,7 +122,7 @@ namespace Obsalin
 			LblOptions.Text = t.Options;
 			IsSaveOnlyHasPhone.Text = t.IsSaveOnlyHasPhone;
 			LblInterval.Text = t.Interval;
-			LblIntervalList.Text = t.GetDetail;
+			LblIntervalList.Text = t.GetList;
 			LblIntervalNextPage.Text = t.NextPage;
 			LblIntervalDetail.Text = t.GetDetail;
 			LblSecond1.Text = t.Seconds;
