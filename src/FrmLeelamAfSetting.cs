@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Sunny.UI;
 using AngleSharp.Common;
-using String = System.String;
 
 namespace Obsalin
 {
