@@ -75,8 +75,7 @@ namespace Obsalin
 		
 		private void BtnReset_Click(object sender, EventArgs e)
 		{
-			AppSettings cfg = new AppSettings();
-			SetCfg(cfg);
+			SetCfg(new AppSettings());
 		}
 		
 		
@@ -159,7 +158,7 @@ namespace Obsalin
 			}
 			catch (Exception ex)
 			{
-				App.Debug("" + ex.Message, "SetFilterPhoneInitial");
+				App.Debug(ex.Message, "SetFilterPhoneInitial");
 			}
 			
 			FilterPhoneInitialInfo.Text = initial + "\uF023\uF02D" + BaseConfig<CT>.Current.PhoneInitial;
